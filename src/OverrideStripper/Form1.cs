@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
 using ProcessJSFile;
@@ -7,7 +8,7 @@ namespace OverrideStripper
 {
     public partial class Form1 : Form
     {
-        private string stripOverNE = "\\\\fileserver.example\\FormsProgramming\\Shared Code\\Calc Tools\\JavaScript\\StripOverNE.js";
+        private string stripOverNE = ConfigurationManager.AppSettings["stripOverNE"] ?? "\\\\fileserver.example\\FormsProgramming\\Shared Code\\Calc Tools\\JavaScript\\StripOverNE.js";
         private string stripOverNETmp = "";
         private string stripOverNECode = "";
         private string stripNECodeName = "StripNECode.js";

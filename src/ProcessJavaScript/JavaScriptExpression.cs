@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
@@ -11,7 +12,8 @@ namespace ProcessJavaScript
     public enum argCheck { ok, nodeErr, scriptErr};
 
     /// <summary>
-    /// Runs the stripping script under node.exe at a fixed install path.
+    /// Runs the stripping script under node, at the path the nodeExe setting gives or node.exe's
+    /// Windows install path.
     /// </summary>
     public class JavaScriptExpression
     {
@@ -21,7 +23,7 @@ namespace ProcessJavaScript
 
         public JavaScriptExpression(string tmpJSFile)
         {
-            _nodeExe = "C:\\Program Files\\nodejs\\node.exe";
+            _nodeExe = ConfigurationManager.AppSettings["nodeExe"] ?? "C:\\Program Files\\nodejs\\node.exe";
             _stripOverNETmp = tmpJSFile;
         }
 
