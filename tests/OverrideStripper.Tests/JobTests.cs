@@ -108,7 +108,7 @@ namespace OverrideStripper.Tests
             {
                 jsFile.SetNonEditDict();
                 jsFile.exclusionList.Add("box12");
-                ok = jsFile.StripOverrides("src/JavaScript/StripOverNE.js", Path.GetTempFileName(), jsFile.newBoxFormat);
+                ok = jsFile.StripOverrides("src/JavaScript/StripOverNE.js", Path.Combine(Path.GetTempPath(), "StripNECode.js"), jsFile.newBoxFormat);
             });
             Assert.Equal(0, dialogs);
             Assert.True(ok);
@@ -124,7 +124,7 @@ namespace OverrideStripper.Tests
             "|box2.value = 1;")]
         public void TheScriptStripsOverrideLinesAndBlocksOfTheNamedBoxesOnly(bool newBoxFormat, string names, string code, string kept)
         {
-            string codeFile = Path.GetTempFileName();
+            string codeFile = Path.Combine(Path.GetTempPath(), "StripNECode.js");
             File.WriteAllText(codeFile, names + "\n" + code.Replace("|", "\n"));
             bool ok = false;
             Assert.Equal(0, Desktop.Run(null, () => ok = new JavaScriptExpression("src/JavaScript/StripOverNE.js").StripNEOverrides(codeFile, newBoxFormat)));
