@@ -195,8 +195,9 @@ namespace ProcessJSFile
                         noEditPara += kvp.Key + ",";
                     }
                 }
-                // Drops the trailing comma, so "box1,box2_3," becomes "box1,box2_3".
-                noEditPara = noEditPara.Remove(noEditPara.Length - 1);
+                // Drops the trailing comma, so "box1,box2_3," becomes "box1,box2_3", and leaves an
+                // empty list empty when every field is kept.
+                noEditPara = noEditPara.TrimEnd(',');
                 // The script reads this layout: names on the first line, then the code to strip.
                 File.WriteAllText(stripOverNECode, (noEditPara + "\n" + string.Join("\n", codeLineNS)));
                 if (jsExpr.StripNEOverrides(stripOverNECode, newBoxFormat))

@@ -72,6 +72,8 @@ namespace ProcessJavaScript
                 // full pipe.
                 outputStr = proc.StandardOutput.ReadToEnd();
                 proc.WaitForExit();
+                // Dispose below leaves the redirected stream open, so it is closed here.
+                proc.StandardOutput.Close();
                 // Success needs stdout to be exactly "OK", with no trailing newline. Any other
                 // output is shown as the error.
                 if (outputStr == "OK")
@@ -84,6 +86,7 @@ namespace ProcessJavaScript
                         MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
             }
+            proc.Dispose();
             return retCode;
         }
     }
