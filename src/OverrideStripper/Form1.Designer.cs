@@ -26,7 +26,7 @@ namespace OverrideStripper
             this.pdf417Lbl = new System.Windows.Forms.Label();
             this.int2Of5Pnl = new System.Windows.Forms.Panel();
             this.int2Of5List = new System.Windows.Forms.ListBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.int2Of5Lbl = new System.Windows.Forms.Label();
             this.code39Pnl = new System.Windows.Forms.Panel();
             this.code39List = new System.Windows.Forms.ListBox();
             this.code39Lbl = new System.Windows.Forms.Label();
@@ -133,7 +133,7 @@ namespace OverrideStripper
             // 
             this.int2Of5Pnl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.int2Of5Pnl.Controls.Add(this.int2Of5List);
-            this.int2Of5Pnl.Controls.Add(this.label1);
+            this.int2Of5Pnl.Controls.Add(this.int2Of5Lbl);
             this.int2Of5Pnl.Location = new System.Drawing.Point(215, 3);
             this.int2Of5Pnl.Name = "int2Of5Pnl";
             this.int2Of5Pnl.Size = new System.Drawing.Size(99, 162);
@@ -148,16 +148,16 @@ namespace OverrideStripper
             this.int2Of5List.Size = new System.Drawing.Size(99, 134);
             this.int2Of5List.TabIndex = 1;
             // 
-            // label1
+            // int2Of5Lbl
             // 
-            this.label1.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.label1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(0, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(99, 23);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Int2of5";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.int2Of5Lbl.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.int2Of5Lbl.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.int2Of5Lbl.Location = new System.Drawing.Point(0, 0);
+            this.int2Of5Lbl.Name = "int2Of5Lbl";
+            this.int2Of5Lbl.Size = new System.Drawing.Size(99, 23);
+            this.int2Of5Lbl.TabIndex = 0;
+            this.int2Of5Lbl.Text = "Int2of5";
+            this.int2Of5Lbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // code39Pnl
             // 
@@ -282,7 +282,7 @@ namespace OverrideStripper
         private System.Windows.Forms.Label pdf417Lbl;
         private System.Windows.Forms.Panel int2Of5Pnl;
         private System.Windows.Forms.ListBox int2Of5List;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label int2Of5Lbl;
         private System.Windows.Forms.Label msgLbl;
         private System.Windows.Forms.Button stripBtn;
     }
