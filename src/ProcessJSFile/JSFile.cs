@@ -46,8 +46,8 @@ namespace ProcessJSFile
         public bool SetNonEditDict()
         {
             int ndx = 0;
-            int ndx2 = 0;
-            int strptIndx = 0;
+            int attrCount = 0;
+            int beginEditCount = 0;
             bool inAttr = false;
             bool findStart = false;
             Match match;
@@ -119,8 +119,8 @@ namespace ProcessJSFile
                         // second.
                         if (codeLine[x].Contains("SFForms.StorageManager.beginEdit(formInstanceId);"))
                         {
-                            strptIndx += 1;
-                            if (strptIndx == 2)
+                            beginEditCount += 1;
+                            if (beginEditCount == 2)
                             {
                                 stripStart = x + 1;
                                 okToStrip = true;
@@ -134,10 +134,10 @@ namespace ProcessJSFile
                         match = Regex.Match(codeLine[x], "^\\s*attributes:\\s+SFForms.Attribute\\[(\\d+)\\]\\s+=\\s+\\[\\s*$");
                         if (match.Success)
                         {
-                            // If parsing fails, ndx2 is 0 and "]," is expected on the very next
+                            // If parsing fails, attrCount is 0 and "]," is expected on the very next
                             // line.
-                            int.TryParse(match.Groups[1].Value, out ndx2);
-                            ndx = x + 1 + ndx2;
+                            int.TryParse(match.Groups[1].Value, out attrCount);
+                            ndx = x + 1 + attrCount;
                             inAttr = true;
                         }
                     }
