@@ -172,7 +172,6 @@ namespace ProcessJSFile
         {
             JavaScriptExpression jsExpr = new JavaScriptExpression(jsTmpFile);
             string[] codeLineNS;
-            string outPutStrNS = "";
             string noEditPara;
             bool retCode = false;
 
@@ -204,8 +203,7 @@ namespace ProcessJSFile
                 {
                     // The script rewrites the same file in place, so it now holds the stripped
                     // tail.
-                    outPutStrNS = File.ReadAllText(stripOverNECode);
-                    outPutStr += outPutStrNS;
+                    outPutStr += File.ReadAllText(stripOverNECode);
                     retCode = true;
                 }
             }
