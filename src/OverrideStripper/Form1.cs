@@ -138,8 +138,8 @@ namespace OverrideStripper
 
         /// <summary>
         /// Copies the shared script into the temp folder and works on the copy. Both temp paths are
-        /// set only here, so they stay empty if the shared file is missing. A failed copy aborts the
-        /// application too, as it would leave no script or a stale one at the temp path.
+        /// set only here, so they stay empty if the shared file is missing. A failed copy aborts
+        /// the application too, as it would leave no script or a stale one at the temp path.
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {

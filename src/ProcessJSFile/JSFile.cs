@@ -134,8 +134,8 @@ namespace ProcessJSFile
                         match = Regex.Match(codeLine[x], "^\\s*attributes:\\s+SFForms.Attribute\\[(\\d+)\\]\\s+=\\s+\\[\\s*$");
                         if (match.Success)
                         {
-                            // If parsing fails, attrCount is 0 and "]," is expected on the very next
-                            // line.
+                            // If parsing fails, attrCount is 0 and "]," is expected on the very
+                            // next line.
                             int.TryParse(match.Groups[1].Value, out attrCount);
                             ndx = x + 1 + attrCount;
                             inAttr = true;
